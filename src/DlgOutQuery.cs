@@ -5,7 +5,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
-using com.ms.wfc.app;
 using com.ms.wfc.data;
 using module0;
 
@@ -701,6 +700,32 @@ public partial class DlgOutQuery : System.Windows.Forms.Form
 	}
 
 	/// <summary>
+	/// Lists the declarations that the WHERE fragment selects: the status icon, the entry number,
+	/// the status text of comboBox1 for that SendFlag, the creation time and the inspection number.
+	/// </summary>
+	public virtual void initlvResult(String strWhere)
+	{
+		lvResult.Items.Clear();
+
+		stmt.setCommandText("Select inv_no,SendFlag,Input_date,In_apl_no from CiqS_In_Waste_Decl where " + strWhere);
+		rtst = stmt.execute();
+		while(!rtst.getEOF())
+		{
+			int nSendFlag = System.Convert.ToInt32(rtst.getField(1).getString());
+
+			ListViewItem item = new ListViewItem("", nSendFlag);
+			item.SubItems.Add(getCorrectValue(rtst.getField(0).getString()));
+			item.SubItems.Add(comboBox1.Items[nSendFlag].ToString());
+			item.SubItems.Add(getCorrectValue(rtst.getField(2).getString()));
+			item.SubItems.Add(getCorrectValue(rtst.getField(3).getString()));
+			lvResult.Items.Add(item);
+
+			rtst.moveNext();
+		}
+		rtst.close();
+	}
+
+	/// <summary>
 	/// This check accepts "0000-00-00" as valid, and that is the start box's default. For any other
 	/// date it needs a year starting with "2" and a month and day that are not "00". It only reads
 	/// fixed character positions, so it does not check calendar validity.
@@ -887,9 +912,8 @@ public partial class DlgOutQuery : System.Windows.Forms.Form
 		//处理“退格”键
 		if(cHotkey == '\b')
 		{
-			// iSelectionStart was just read from SelectionStart with nothing in between, so this
-			// difference is always 0 and this branch never runs.
-			if(textBox.SelectionStart - iSelectionStart == 10)
+			// With the whole date selected, Backspace puts the box's default back.
+			if(textBox.SelectionLength == 10)
 			{
 				textBox.Text = sDateDefault;
 				textBox.SelectionStart = 0;
@@ -1077,16 +1101,15 @@ public partial class DlgOutQuery : System.Windows.Forms.Form
 			}
 			else if(nCount > 1)
 			{
+				strInvNo = "";
 				for(int i = 0;i < nCount;i++)
 				{
 					ListViewItem item = lvResult.SelectedItems[i];
 					String  invNo = item.SubItems[1].Text;
 					if(!invNo.Equals(""))
 					{
-						// The first non-empty number has no leading comma only if it sits at index
-						// 0. If the first selected row is empty and the next is "A2", strInvNo
-						// becomes "A2" from an earlier value or from the previous run.
-						if(i == 0)
+						// A comma goes only between non-empty numbers.
+						if(strInvNo.Equals(""))
 							strInvNo = invNo;
 						else
 							strInvNo = strInvNo + "," + invNo;

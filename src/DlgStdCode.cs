@@ -387,11 +387,11 @@ namespace module77
 
 		private void  treeCode_AfterSelect(System.Object sender, System.Windows.Forms.TreeViewEventArgs e)
 		{
-			// The 入境报检代码库 node is not a code table. Choosing it disables the filter controls and
+			// The 标准代码 root node is not a code table. Choosing it disables the filter controls and
 			// empties the list instead of loading anything.
 			System.String strTemp = this.treeCode.SelectedNode.Text;
 			this.treeCode.Refresh();
-			if (strTemp.Equals("入境报检代码库"))
+			if (strTemp.Equals("标准代码"))
 			{
 			    this.cbxType.Enabled = false;
 			    this.cbxType.BackColor = System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Control);
@@ -567,6 +567,31 @@ namespace module77
 				strTemp += " From " + strTableName;
 			}
 			initTable(strTemp);
+		}
+
+		/// <summary>
+		/// Runs the SELECT and shows its rows in tblCodeShow, one column per caption in names; the
+		/// captions become cbxType's choices.
+		/// </summary>
+		public virtual void  initTable(System.String sql)
+		{
+			for (int i = 0; i < names.Length; i++)
+			{
+				tblCodeShow.Columns.Add(names[i], i == 0 ? 60 : 180, System.Windows.Forms.HorizontalAlignment.Left);
+				cbxType.Items.Add(names[i]);
+			}
+			stmt.setCommandText(sql);
+			rtst = stmt.execute();
+			int n = vectField.size();
+			while (!rtst.getEOF())
+			{
+				System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(module0.GlobalFunc.getCorrectValue(rtst.getField(0).getString()));
+				for (int i = 1; i < n; i++)
+					item.SubItems.Add(module0.GlobalFunc.getCorrectValue(rtst.getField(i).getString()));
+				tblCodeShow.Items.Add(item);
+				rtst.moveNext();
+			}
+			rtst.close();
 		}
 
 		private void  btnShowAll_Click(System.Object sender, System.EventArgs e)

@@ -4,11 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using module0 ;
 using com.ms.win32 ;
-using com.ms.com ;
 using com.ms.wfc.data ;
-using com.ms.wfc.util;
 using com.ms.vjsharp.lang;
-using com.ms.wfc.core ;
 using StringBuffer = java.lang.StringBuffer;
 
 namespace module77
@@ -932,6 +929,86 @@ namespace module77
 			ClsCode.initComboBox(cbxConvTool,0x09);
 		}
 
+		// The keys of the stored defaults in CiqS_In_Waste_DefaultInfo, one for each control of
+		// getDefaultCtrls at the same index. chkNewFrm is kept as 'IsNewFrm', which GetNewFrm reads.
+		private static readonly String[] strDefaultKeys = {
+			"ConsigneeCnName", "ConsigneeEnName", "ConsignorCnName", "ConsignorEnName", "DeclType",
+			"TradeType", "ConvTool", "Purpose", "ArrivePlace", "GoodsPlace", "DeclOrg", "PurposeOrg",
+			"CorpCnName", "CorpEnName", "RegNo", "DeclManNo", "CorpType", "LinkMan", "LinkTel",
+			"AutoInvNo", "UseDefault", "PrintBarCode", "IsNewFrm", "IdMust", "ConsigneeRegMust",
+			"PrintEndContrl", "TianJinSystem", "ConsignorRegNo", "JunkSend", "PrintPic", "ShipName", "CIQ"};
+
+		// The text boxes and combo boxes of 单证默认信息, then the check boxes of 单证控制信息.
+		private Control[] getDefaultCtrls()
+		{
+			return new Control[] {
+				txtConsigneeCnName, txtConsigneeEnName, txtConsignorCnName, txtConsignorEnName, cbxDeclType,
+				cbxTradeType, cbxConvTool, cbxPurpose, cbxArrivePlace, txtGoodsPlace, cbxDeclOrg, cbxPurposeOrg,
+				txtCorpCnName, txtCorpEnName, txtRegNo, txtDeclManNo, cbxCorpType, txtLinkMan, txtLinkTel,
+				chkAutoInvNo, chkUseDefault, cbxPrintBarCode, chkNewFrm, cbxIdMust, cbxConsigneeRegMust,
+				cbPrintEndContrl, chkTianJinSystem, cbxConsignorRegNo, cbxJunkSend, chkPrintPic, chkShipName, checkBoxCIQ};
+		}
+
+		/// <summary>
+		/// Loads the stored defaults into their fields; "1" checks a box and "0" clears it. A key that
+		/// is not stored leaves its field as the designer set it.
+		/// </summary>
+		public virtual void initData()
+		{
+			Control[] ctrls = getDefaultCtrls();
+			stmt.setCommandText("Select X_code,X_Name from CiqS_In_Waste_DefaultInfo");
+			rtst = stmt.execute();
+			while(rtst.getEOF() == false){
+				int i = Array.IndexOf(strDefaultKeys, GlobalFunc.getCorrectValue(rtst.getField(0).getString()));
+				String value1 = GlobalFunc.getCorrectValue(rtst.getField(1).getString());
+				if (i >= 0 && ctrls[i] is CheckBox)
+					((CheckBox)ctrls[i]).Checked = value1.Equals("1");
+				else if (i >= 0)
+					ctrls[i].Text = value1;
+				rtst.moveNext();
+			}
+			rtst.close();
+		}
+
+		/// <summary>
+		/// Stores every field under its key, a check box as "1" or "0".
+		/// </summary>
+		public virtual void setDataToSet()
+		{
+			Control[] ctrls = getDefaultCtrls();
+			for (int i = 0; i < ctrls.Length; i++){
+				String value1 = ctrls[i].Text;
+				if (ctrls[i] is CheckBox)
+					value1 = ((CheckBox)ctrls[i]).Checked ? "1" : "0";
+				stmt.setCommandText("Delete from CiqS_In_Waste_DefaultInfo where X_code = ?");
+				stmt.execute(new Object[] {strDefaultKeys[i]});
+				stmt.setCommandText("Insert into CiqS_In_Waste_DefaultInfo (X_code,X_Name) values (?,?)");
+				stmt.execute(new Object[] {strDefaultKeys[i], value1});
+			}
+		}
+
+		/// <summary>
+		/// Looks the registration number in regNo up in CiqS_T_Ent_Info, strLimit appended to the
+		/// condition. Found, regNo gets the stored number, cnName the Chinese name and enName (when
+		/// given) the English name; not found, they stay as they are.
+		/// </summary>
+		public virtual void getEntName(StringBuffer regNo, StringBuffer cnName, StringBuffer enName, String strLimit)
+		{
+			stmt.setCommandText("Select REG_NO,ENT_CNAME,ENT_ENAME from CiqS_T_Ent_Info where REG_NO = ?" + strLimit);
+			rtst = stmt.execute(new Object[] {regNo.ToString()});
+			if(rtst.getEOF() == false){
+				regNo.setLength(0);
+				regNo.append(GlobalFunc.getCorrectValue(rtst.getField(0).getString()));
+				cnName.setLength(0);
+				cnName.append(GlobalFunc.getCorrectValue(rtst.getField(1).getString()));
+				if (enName != null){
+					enName.setLength(0);
+					enName.append(GlobalFunc.getCorrectValue(rtst.getField(2).getString()));
+				}
+			}
+			rtst.close();
+		}
+
 		private void btnOk_Click(object sender, System.EventArgs e)
 		{
 			// The data is saved before closing; Cancel closes without saving.
@@ -1072,7 +1149,7 @@ namespace module77
 
 				}
 				else if (sender.Equals(cbxArrivePlace))
-					ret = ClsCode.setCombox(cbxArrivePlace,"X_CODE","X_CnNAME","X_ENAME","CiqS_C_Dom_Region" ,"order by X_CODE ASC","");
+					ret = ClsCode.setCombox(cbxArrivePlace,"X_CODE","X_CnNAME","X_EnName","CiqS_C_Dom_Region" ,"order by X_CODE ASC","");
 
 				// A result of 0 from the lookup cancels validation, so focus stays on the combo
 				// box until a known entry is given.

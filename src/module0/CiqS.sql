@@ -1,0 +1,21 @@
+-- The schema of CiqS.db: ClsDataBaseCheck.getConn() runs it when the file does not exist yet.
+CREATE TABLE CiqS_C_Container_Scale (X_code TEXT PRIMARY KEY, X_Name TEXT);
+CREATE TABLE CiqS_C_Country_Region (X_code TEXT PRIMARY KEY, X_CnName TEXT, X_EnName TEXT);
+CREATE TABLE CiqS_C_Dom_Region (X_Code TEXT PRIMARY KEY, X_CnName TEXT, X_EnName TEXT);
+CREATE TABLE CiqS_C_Ent_Eco_Type (X_code TEXT PRIMARY KEY, X_Name TEXT);
+CREATE TABLE CiqS_C_For_Port (X_Code TEXT PRIMARY KEY, X_CName TEXT, X_Ename TEXT);
+CREATE TABLE CiqS_C_Imp_Decl_Type (X_code TEXT PRIMARY KEY, X_Name TEXT);
+CREATE TABLE CiqS_C_Imp_Note (X_code TEXT PRIMARY KEY, X_Name TEXT);
+CREATE TABLE CiqS_C_Measure_Unit (X_code TEXT PRIMARY KEY, X_CNAME TEXT, X_ENAME TEXT);
+CREATE TABLE CiqS_C_Money_Kind (X_code TEXT PRIMARY KEY, X_Name TEXT);
+CREATE TABLE CiqS_C_Trade_Mode (X_code TEXT PRIMARY KEY, X_Name TEXT);
+CREATE TABLE CiqS_C_Transport_Mode_Dev (X_code TEXT PRIMARY KEY, X_Name TEXT, X_EName TEXT);
+CREATE TABLE CiqS_C_Usage (X_code TEXT PRIMARY KEY, X_Name TEXT);
+CREATE TABLE CiqS_T_Domestic_Port (PORT_CODE TEXT PRIMARY KEY, PORT_CNAME TEXT, PORT_ENAME TEXT);
+CREATE TABLE CiqS_T_HS_CODE (HS_CODE TEXT PRIMARY KEY, HS_CNAME TEXT, HS_ENAME TEXT);
+CREATE TABLE CiqS_T_Org_Info (Org_Code TEXT PRIMARY KEY, Org_Cname TEXT, Org_Ename TEXT);
+CREATE TABLE CiqS_T_Pack_Type (Pack_Type_Code TEXT PRIMARY KEY, Pack_Cname TEXT, Pack_Ename TEXT);
+CREATE TABLE CiqS_In_Waste_Decl (inv_no TEXT, SendFlag INTEGER, Input_date TEXT, In_apl_no TEXT, Consignee_code TEXT, Consignee_cn TEXT);
+CREATE TABLE CiqS_In_Waste_DefaultInfo (X_code TEXT PRIMARY KEY, X_Name TEXT);
+CREATE TABLE Oris_Switch (switch_ename TEXT PRIMARY KEY, Switch_enable TEXT);
+CREATE TABLE CiqS_T_Ent_Info (REG_NO TEXT PRIMARY KEY, ENT_CNAME TEXT, ENT_ENAME TEXT, REG_NO_LIMIT TEXT);
