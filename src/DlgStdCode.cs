@@ -402,6 +402,7 @@ namespace module77
 				this.btnRequery.Enabled = false;
 				this.btnShowAll.Enabled = false;
 				tblCodeShow.Items.Clear();
+				strOldTreeNodeName = "";
 				lblShow.Text = "第0项，共0项";
 			}
 			else
@@ -577,7 +578,7 @@ namespace module77
 		{
 			for (int i = 0; i < names.Length; i++)
 			{
-				tblCodeShow.Columns.Add(names[i], i == 0 ? 60 : 180, System.Windows.Forms.HorizontalAlignment.Left);
+				tblCodeShow.Columns.Add(names[i], i == 0 ? 80 : 180, System.Windows.Forms.HorizontalAlignment.Left);
 				cbxType.Items.Add(names[i]);
 			}
 			stmt.setCommandText(sql);

@@ -121,12 +121,12 @@ namespace module77.tests
 			Assert.Empty(Codes());
 			Assert.Equal("第0项，共0项", Label());
 
-			Choose("报检机构");
+			Choose("国家名称");
 			Assert.True(C<ComboBox>("cbxType").Enabled);
 			Assert.True(C<TextBox>("txtCondition").Enabled);
 			Assert.True(C<Button>("btnRequery").Enabled);
 			Assert.True(C<Button>("btnShowAll").Enabled);
-			Assert.Equal(2, Codes().Length);
+			Assert.Equal(new[] { "142", "116", "225" }, Codes());
 		}
 
 		[Fact]
