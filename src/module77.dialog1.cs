@@ -1089,7 +1089,10 @@ namespace module77
 				else if (sender.Equals(txtLinkMan))
 					txtLinkTel.Focus();
 				else if (sender.Equals(txtLinkTel))
+				{
+					tabControl1.SelectedTab = tabPage2;
 					chkAutoInvNo.Focus();
+				}
 				else if (sender.Equals(txtCorpCnName))
 					txtCorpEnName.Focus();
 				else if (sender.Equals(txtCorpEnName))
@@ -1105,7 +1108,10 @@ namespace module77
 				else if(sender.Equals(chkAutoInvNo))
 					chkUseDefault.Focus();
 				else if(sender.Equals(chkUseDefault))
+				{
+					tabControl1.SelectedTab = tabPage1;
 					txtConsigneeCnName.Focus();
+				}
 
 			}
 		}

@@ -204,6 +204,10 @@ namespace module77.tests
 			C<TextBox>("txtCorpCnName").Enabled = false;
 			Enter("cbxPurposeOrg");
 			Assert.True(C<TextBox>("txtCorpEnName").Focused);
+			Enter("txtLinkTel");
+			Assert.True(C<CheckBox>("chkAutoInvNo").Focused);
+			Enter("chkUseDefault");
+			Assert.True(C<TextBox>("txtConsigneeCnName").Focused);
 		}
 
 		[Fact]
