@@ -955,8 +955,9 @@ public partial class DlgOutQuery : System.Windows.Forms.Form
 
 			// Each position limits the digit it will take. The year must begin "20", the month
 			// tens digit is 0 or 1, month "00" and months above 12 are refused, the day tens digit
-			// is at most 3, and a day tens digit of 3 allows only 0 or 1 after it. Day "00" and
-			// day 31 in short months are not rejected here.
+			// is at most 3, and a day tens digit of 3 allows only 0 or 1 after it. A tens digit of
+			// 1 in the month or 3 in the day zeroes a ones digit that it would put out of range.
+			// Day "00" and day 31 in short months are not rejected here.
 			switch (iSelectionStart) {
 				case 0: 
 					if(cHotkey != '2')
@@ -973,6 +974,8 @@ public partial class DlgOutQuery : System.Windows.Forms.Form
 				case 5: 
 					if(cHotkey > '1')
 						return;
+					if(cHotkey == '1' && sContent[6] > '2')
+						sContent = sContent.Remove(6, 1).Insert(6, "0");
 					break;
 				case 6: 
 					ch = sContent[5];
@@ -986,6 +989,8 @@ public partial class DlgOutQuery : System.Windows.Forms.Form
 				case 8: 
 					if(cHotkey > '3')
 						return;
+					if(cHotkey == '3' && sContent[9] > '1')
+						sContent = sContent.Remove(9, 1).Insert(9, "0");
 					break;
 				case 9: 
 					ch = sContent[8];

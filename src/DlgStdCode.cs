@@ -280,7 +280,7 @@ namespace module77
 				return ;
 			}
 			System.String strTemp = this.treeCode.SelectedNode.Text;
-			if (strTemp.Equals("入境报检代码库"))
+			if (strTemp.Equals("标准代码"))
 			{
 				return ;
 			}

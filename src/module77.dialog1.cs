@@ -1179,14 +1179,15 @@ namespace module77
 				// Byte-length truncation: MaxLength counts characters, but this cuts the text to
 				// fit MaxLength bytes in the default encoding. A byte of 128 or more is taken to
 				// start a two-byte character, so the walk steps by 2 there and never splits such a
-				// pair. Example: MaxLength 8 and text "AB" plus three double-byte characters (8
-				// bytes) passes unchanged; with four of them (10 bytes) the walk stops at index 7
-				// and keeps bytes 0..7.
+				// pair: a pair that ends at the limit is kept, one that would pass it is left out.
+				// Example: MaxLength 8 and text "AB" plus three double-byte characters (8 bytes)
+				// passes unchanged; with four of them (10 bytes) the walk stops at index 7 and
+				// keeps bytes 0..7, and "A" plus four (9 bytes) keeps bytes 0..6.
 				sbyte [] R = StringImpl.getBytes(tb_txt);
 				if (R.Length > tb_maxLen){
 					int adLen = 0;
 					while(true){
-						if (R[adLen] < 128){
+						if ((byte)R[adLen] < 128){
 							if ((adLen + 1) < tb_maxLen)
 								adLen = adLen + 1;
 							else
@@ -1194,8 +1195,10 @@ namespace module77
 						}else{
 							if((adLen + 2) < tb_maxLen)
 								adLen = adLen + 2;
-							else
+							else{
+								adLen = (adLen + 2 == tb_maxLen) ? adLen + 1 : adLen - 1;
 								break;
+							}
 						}
 					}
 					tb.Text = StringImpl.createString(R, 0, adLen + 1);
@@ -1222,6 +1225,7 @@ namespace module77
 			// Only the first row counts, and only the value "1" means the new entry form.
 			if(rtst.getEOF() == false ){
 				String value1 = GlobalFunc.getCorrectValue(rtst.getField(0).getString());
+				rtst.close();
                 if (value1.Equals("1"))
                     return true;
                 else
